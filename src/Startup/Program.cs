@@ -1,4 +1,6 @@
 using System;
+using System.Windows.Forms;
+using HelloCsharp;
 
 namespace Startup
 {
@@ -11,6 +13,17 @@ namespace Startup
         /// </summary>
         internal static void DoNothing()
         {
+        }
+    }
+
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new paymoney());
         }
     }
 }
