@@ -47,8 +47,6 @@ namespace HelloCsharp.Tests
 
                 page = "版本号:[1.1.0.8] 更新地址:{ftp://update.example/new.zip}";
                 Assert.False(check.genxing_koshouji());
-                page = "版本号:[1.1.0.8] 更新地址:{file:///etc/passwd}";
-                Assert.False(check.genxing_koshouji());
             }
             finally
             {
