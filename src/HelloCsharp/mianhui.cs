@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Management;
@@ -14,7 +13,6 @@ namespace HelloCsharp
     {
         public string banbenhao;
         public string uproading;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool genxing_koshouji()
         {
             WebClient wc = new WebClient();
@@ -38,7 +36,6 @@ namespace HelloCsharp
             else return true; //访问成功        
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool genxing_QQchenyuan()
         {
             WebClient wc = new WebClient();
@@ -61,7 +58,6 @@ namespace HelloCsharp
 
             else return true; //访问成功   
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool genxing_yuanchang()
         {
             WebClient wc = new WebClient();
@@ -84,7 +80,6 @@ namespace HelloCsharp
 
             else return true; //访问成功   
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool genxing_mian360()
         {
             WebClient wc = new WebClient();
@@ -108,7 +103,6 @@ namespace HelloCsharp
             else return true; //访问成功   
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool genxing_mianbujiaqun()
         {
             WebClient wc = new WebClient();
@@ -133,7 +127,6 @@ namespace HelloCsharp
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool genxing_mianip()
         {
             WebClient wc = new WebClient();
@@ -156,7 +149,6 @@ namespace HelloCsharp
 
             else return true; //访问成功   
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool genxing_qqsay()
         {
             WebClient wc = new WebClient();
@@ -180,7 +172,6 @@ namespace HelloCsharp
             else return true; //访问成功   
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool genxing_mianjingzhen()
         {
             WebClient wc = new WebClient();
@@ -205,7 +196,6 @@ namespace HelloCsharp
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool genxing_webip()
         {
             WebClient wc = new WebClient();
@@ -228,7 +218,6 @@ namespace HelloCsharp
 
             else return true; //访问成功   
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool genxing_taobao()
         {
             WebClient wc = new WebClient();
@@ -251,7 +240,6 @@ namespace HelloCsharp
 
             else return true; //访问成功   
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         string GetText(string str, string a, string b) //获取
         {
             try
@@ -267,7 +255,6 @@ namespace HelloCsharp
             }
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void StartUpdate(string address) //只打开http/https更新地址
         {
             Uri uri;
@@ -277,7 +264,6 @@ namespace HelloCsharp
                 Process.Start(uri.AbsoluteUri);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public  mianhui()
         {
         }
