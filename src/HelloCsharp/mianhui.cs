@@ -1,12 +1,6 @@
 using System;
 using System.Diagnostics;
-using System.Text;
-using System.Windows.Forms;
-using System.Management;
 using System.Net;
-using System.Security.Cryptography;
-using System.Reflection.Emit;
-using System.Resources;
 namespace HelloCsharp
 {
     public  class mianhui
