@@ -12,9 +12,7 @@ namespace HelloCsharp
             WebClient wc = new WebClient();
             byte[] abc = wc.DownloadData("http://update.example:81/tools/mian.php");  //获取远程页面的HTML
                                                                                     //确定HTML的编码，我们测试中发现有些网站没有按正确显示中文    
-            string gbkString = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
-
-            string var = gbkString;
+            string var = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
 
 
             banbenhao = GetText(var, "版本号:[", "]");//版本号
@@ -35,9 +33,7 @@ namespace HelloCsharp
             WebClient wc = new WebClient();
             byte[] abc = wc.DownloadData("http://update.example:81/tools/qqchengyuan/mian.php");  //获取远程页面的HTML
                                                                                                 //确定HTML的编码，我们测试中发现有些网站没有按正确显示中文    
-            string gbkString = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
-
-            string var = gbkString;
+            string var = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
 
 
             banbenhao = GetText(var, "版本号:[", "]");//版本号
@@ -57,9 +53,7 @@ namespace HelloCsharp
             WebClient wc = new WebClient();
             byte[] abc = wc.DownloadData("http://update.example:81/tools/yuanchang/mian.php");  //获取远程页面的HTML
                                                                                               //确定HTML的编码，我们测试中发现有些网站没有按正确显示中文    
-            string gbkString = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
-
-            string var = gbkString;
+            string var = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
 
 
             banbenhao = GetText(var, "版本号:[", "]");//版本号
@@ -79,9 +73,7 @@ namespace HelloCsharp
             WebClient wc = new WebClient();
             byte[] abc = wc.DownloadData("http://update.example:81/360/mian.php");  //获取远程页面的HTML
                                                                                   //确定HTML的编码，我们测试中发现有些网站没有按正确显示中文    
-            string gbkString = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
-
-            string var = gbkString;
+            string var = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
 
 
             banbenhao = GetText(var, "版本号:[", "]");//版本号
@@ -102,9 +94,7 @@ namespace HelloCsharp
             WebClient wc = new WebClient();
             byte[] abc = wc.DownloadData("http://update.example:81/tools/mianbujiaqun/mian.php");  //获取远程页面的HTML
                                                                                                 //确定HTML的编码，我们测试中发现有些网站没有按正确显示中文    
-            string gbkString = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
-
-            string var = gbkString;
+            string var = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
 
 
             banbenhao = GetText(var, "版本号:[", "]");//版本号
@@ -126,9 +116,7 @@ namespace HelloCsharp
             WebClient wc = new WebClient();
             byte[] abc = wc.DownloadData("http://update.example:81/tools/ip/mian.php");  //获取远程页面的HTML
                                                                                        //确定HTML的编码，我们测试中发现有些网站没有按正确显示中文    
-            string gbkString = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
-
-            string var = gbkString;
+            string var = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
 
 
             banbenhao = GetText(var, "版本号:[", "]");//版本号
@@ -148,9 +136,7 @@ namespace HelloCsharp
             WebClient wc = new WebClient();
             byte[] abc = wc.DownloadData("http://update.example:81/tools/qqsay/mian.php");  //获取远程页面的HTML
                                                                                           //确定HTML的编码，我们测试中发现有些网站没有按正确显示中文    
-            string gbkString = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
-
-            string var = gbkString;
+            string var = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
 
 
             banbenhao = GetText(var, "版本号:[", "]");//版本号
@@ -171,9 +157,7 @@ namespace HelloCsharp
             WebClient wc = new WebClient();
             byte[] abc = wc.DownloadData("http://update.example:81/tools/mianjingzhen/mian.php");  //获取远程页面的HTML
                                                                                                 //确定HTML的编码，我们测试中发现有些网站没有按正确显示中文    
-            string gbkString = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
-
-            string var = gbkString;
+            string var = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
 
 
             banbenhao = GetText(var, "版本号:[", "]");//版本号
@@ -195,9 +179,7 @@ namespace HelloCsharp
             WebClient wc = new WebClient();
             byte[] abc = wc.DownloadData("https://update2.example/time/mian.php");  //获取远程页面的HTML
                                                                                               //确定HTML的编码，我们测试中发现有些网站没有按正确显示中文    
-            string gbkString = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
-
-            string var = gbkString;
+            string var = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
 
 
             banbenhao = GetText(var, "版本号:[", "]");//版本号
@@ -217,9 +199,7 @@ namespace HelloCsharp
             WebClient wc = new WebClient();
             byte[] abc = wc.DownloadData("https://update2.example/tools/taobao/mian.php");  //获取远程页面的HTML
                                                                                            //确定HTML的编码，我们测试中发现有些网站没有按正确显示中文    
-            string gbkString = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
-
-            string var = gbkString;
+            string var = System.Text.Encoding.GetEncoding("utf-8").GetString(abc);
 
 
             banbenhao = GetText(var, "版本号:[", "]");//版本号
